@@ -20,7 +20,7 @@ namespace TelreRo.Common.BLL
         {
             get
             {
-                ExportTemplateFieldsView  C = new ExportTemplateFieldsView (ConnectionString);
+                ExportTemplateFields  C = new ExportTemplateFields (ConnectionString);
                 C.Where.RECORDTYPE.Value = RECORDTYPE;
                 C.Where.RECORDTYPE.Operator = WhereParameter.Operand.Equal;
                 C.Where.RECORDTYPE.Conjuction = WhereParameter.Conj.And;
