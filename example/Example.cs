@@ -7,7 +7,7 @@ TelreRoDatabase.ConnectionString = "Host=localhost;Username=postgres;Password=po
 Console.WriteLine($"Total: {RequiredCoursesAll.TotalRecordCount}");
 var courses = new RequiredCoursesAll();
 courses.LoadByPersonnelID(int.Parse(args[0]));
-foreach (System.Data.DataRowView course in courses.DefaultView) Console.WriteLine($"Item {course["TRAININGTEMPLATEITEMID"]}");
+foreach (System.Data.DataRowView course in courses.DefaultView) Console.WriteLine(course["TRAININGTEMPLATEITEMID"]);
 var template = new ExportTemplates(TelreRoDatabase.ConnectionString);
 template.AddNew();
 template.RECORDTYPE = args[1];
