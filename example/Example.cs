@@ -1,4 +1,4 @@
-#:project ../001_TelreRoTrainingManagerBLL
+#:project ../TelreRoTrainingManagerBLL
 using TelreRo.Common.BLL;
 using TelreRo.Common.DAL;
 using TelreRo.TrainingManager.BLL;
